@@ -1,0 +1,18 @@
+using IxbeLor.Contexts;
+using NCTOMISModels.Models;
+using System.Data.SqlClient;
+using IxbeLor.DataManagers;
+
+namespace IxbeLor.DataManagers
+{
+    /// <summary>
+    /// Adds nothing to CommonManager yet. It gets its own context through base.Init.
+    /// </summary>
+    public class PaymentAPIDataMgr : CommonManager
+    {
+        public override void Init()
+        {
+            base.Init();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace IxbeLor.Contexts
+{
+    using System;
+    
+    public partial class sysdiagram
+    {
+        /// <summary>
+        /// Maps the database's diagram table; definition holds raw bytes.
+        /// </summary>
+        public string name { get; set; }
+        public int principal_id { get; set; }
+        public int diagram_id { get; set; }
+        public Nullable<int> version { get; set; }
+        public byte[] definition { get; set; }
+    }
+}
