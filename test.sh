@@ -1,9 +1,18 @@
 #!/usr/bin/env bash
-# Builds the library and its tests, then runs the tests under Mono.
-# The last line printed is "N passed, N failed"; the exit code is non-zero when a test fails or does not run.
+# Builds the library and its tests, starts the SQL Server stand-in (stubs/SqlServer) with the schema, runs the tests
+# under Mono and stops the stand-in. The last line printed is "N passed, N failed"; the exit code is non-zero when a
+# test fails or does not run.
 set -u
 cd "$(dirname "$0")"
-dotnet build tests/IxbeLor.Tests -v quiet -nologo || { echo "0 passed, 0 failed"; exit 1; }
+fail() { echo "0 passed, 0 failed"; exit 1; }
+dotnet build tests/IxbeLor.Tests -v quiet -nologo || fail
+dotnet build stubs/SqlServer -v quiet -nologo || fail
+log=$(mktemp)
+setsid dotnet run --no-build --project stubs/SqlServer -- src/Database/NCTOMISDB.sql > "$log" 2>&1 &
+stub=$!
+trap 'kill -- -$stub 2>/dev/null; rm -f "$log"' EXIT
+for _ in $(seq 120); do grep -q "ready" "$log" && break; kill -0 $stub 2>/dev/null || break; sleep 0.5; done
+grep -q "ready" "$log" || { cat "$log"; fail; }
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 out=$(mktemp)
 mono "$runner" tests/IxbeLor.Tests/bin/Debug/net48/IxbeLor.Tests.dll -parallel none 2>&1 | tee "$out"

@@ -40,5 +40,30 @@ namespace IxbeLor.Tests
                 Assert.Equal("Invalid file format", manager.ValidationErrors.Single().Value);
             }
         }
+
+        [Fact]
+        public void Lookups_ComeBackWithTheirValues()
+        {
+            Database.Clear("lkStates", "lkBeneficiaryTypes", "lkBeneficiaryStatus", "lkSexes");
+            Database.Execute("INSERT INTO [dbo].[lkStates] ([ZoneCode], [StateCode], [Statex]) VALUES (@p0, @p1, @p2)", "NW", "KN", "Kano");
+            Database.Execute("INSERT INTO [dbo].[lkBeneficiaryTypes] ([BeneficiaryTypeCode], [BeneficiaryType]) VALUES (@p0, @p1)", (short)3, "Caregiver");
+            Database.Execute("INSERT INTO [dbo].[lkBeneficiaryStatus] ([BeneficiaryStatusCode], [BeneficiaryStatus]) VALUES (@p0, @p1)", (short)4, "Active");
+            Database.Execute("INSERT INTO [dbo].[lkSexes] ([SexCode], [Sex]) VALUES (@p0, @p1)", (short)2, "Female");
+
+            using (var manager = new NBRDataManager())
+            {
+                var state = manager.GetStates().Single();
+                Assert.Equal(new[] { "NW", "KN", "Kano" }, new[] { state.ZoneCode, state.StateCode, state.Statex });
+                var type = manager.GetBeneficiaryType().Single();
+                Assert.Equal(3, type.BeneficiaryTypeCode);
+                Assert.Equal("Caregiver", type.BeneficiaryType);
+                var status = manager.GetGetBeneficiaryStatus().Single();
+                Assert.Equal(4, status.BeneficiaryStatusCode);
+                Assert.Equal("Active", status.BeneficiaryStatus);
+                var sex = manager.GetGenderLookup().Single();
+                Assert.Equal(2, sex.SexCode);
+                Assert.Equal("Female", sex.Sex);
+            }
+        }
     }
 }
