@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -42,6 +43,98 @@ namespace IxbeLor.Tests
         }
 
         [Fact]
+        public void UploadNSRData_StopsAtTheSpreadsheetReadAndLeavesNoSavedFile()
+        {
+            const string saved = @"C:\NCTOMISUploads\nsr.xlsx";
+            using (var manager = new NBRDataManager())
+            {
+                var model = new UploadFileModel { File = new PostedFile("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", "nsr.xlsx", new byte[] { 1, 2, 3 }), Upload_reference = "UP1", Uploader = "tester" };
+
+                Assert.ThrowsAny<Exception>(() => manager.UploadNSRData(model));
+                Assert.False(File.Exists(saved));
+            }
+        }
+
+        [Fact]
+        public void GetDashboardData_CountsMembersBySex_HouseholdsAndNSRRows()
+        {
+            Database.Clear("tblNBRMainDetails", "tblNBRMainHHs", "tblNSR");
+            foreach (var sex in new[] { 1, 2, 2, 9 })
+                Database.Execute("INSERT INTO [dbo].[tblNBRMainDetails] ([NSRRefNo], [SexCode]) VALUES (@p0, @p1)", "R" + sex, sex);
+            Database.Execute("INSERT INTO [dbo].[tblNBRMainHHs] ([HouseHoldNo]) VALUES (@p0)", "HH1");
+            Database.Execute("INSERT INTO [dbo].[tblNBRMainHHs] ([HouseHoldNo]) VALUES (@p0)", "HH2");
+            Database.Execute("INSERT INTO [dbo].[tblNSR] ([NSRRefNo], [upload_reference], [datein]) VALUES (@p0, @p1, @p2)", "R1", "UP1", DateTime.Now);
+
+            var model = new DashboardModel();
+            using (var manager = new NBRDataManager())
+                manager.GetDashboardData(model);
+
+            Assert.Equal(new[] { 4, 2, 1, 2, 1 }, new[] { model.BeneficiaryCount, model.FemaleBeneficiaryCount, model.MaleBeneficiaryCount, model.HouseHoldCount, model.TotalNSRData });
+        }
+
+        [Fact]
+        public void GetEligibleBeneficiaries_TakesTheLowestDecilesFirst_OnlyForAllParam()
+        {
+            Database.Clear("tblNSRMainHHs");
+            Database.Execute("INSERT INTO [dbo].[tblNSRMainHHs] ([HouseholdNo], [Decile_CutOff]) VALUES (@p0, @p1), (@p2, @p3), (@p4, @p5)", "HH1", 3.5m, "HH2", 1.25m, "HH3", 2m);
+
+            using (var manager = new NBRDataManager())
+            {
+                var picked = manager.GetEligibleBeneficiaries(new GetEligibleModel { SearchType = "allparam", NoOfBeneficiary = 2 });
+                Assert.Equal(new[] { "HH2", "HH3" }, picked.Select(x => x.HouseholdNo));
+                Assert.Equal(new decimal?[] { 1.25m, 2m }, picked.Select(x => x.Decile_CutOff));
+                Assert.Null(manager.GetEligibleBeneficiaries(new GetEligibleModel { SearchType = "other", NoOfBeneficiary = 2 }));
+                Assert.ThrowsAny<Exception>(() => manager.GetEligibleBeneficiaries(new GetEligibleModel { SearchType = "allparam", NoOfBeneficiary = -1 }));
+            }
+        }
+
+        [Fact]
+        public void GetNBRBeneficiariesList_SearchesByHouseholdOrNSRRef()
+        {
+            Database.Clear("tblNBRMainDetails");
+            Database.Execute("INSERT INTO [dbo].[tblNBRMainDetails] ([NSRRefNo], [HouseHoldNo]) VALUES (@p0, @p1), (@p2, @p3), (@p4, @p5)", "R1", "HH1", "R2", "HH1", "R3", "HH2");
+
+            using (var manager = new NBRDataManager())
+            {
+                Assert.Equal(new[] { "R1", "R2" }, manager.GetNBRBeneficiariesList(new SearchNBRBeneficiariesModel { HHNo = "HH1", HHNoSupplied = true }).Select(x => x.NSRRefNo).OrderBy(x => x));
+                Assert.Equal("HH2", manager.GetNBRBeneficiariesList(new SearchNBRBeneficiariesModel { NSRRefNo = "R3", NSRRefNoSupplied = true }).Single().HouseHoldNo);
+                Assert.Equal("R3", manager.GetNBRBeneficiariesList(new SearchNBRBeneficiariesModel { HHNo = "HH1", HHNoSupplied = true, NSRRefNo = "R3", NSRRefNoSupplied = true }).Single().NSRRefNo);
+                Assert.Empty(manager.GetNBRBeneficiariesList(new SearchNBRBeneficiariesModel { HHNo = "HH1", NSRRefNo = "R3" }));
+            }
+        }
+
+        [Fact]
+        public void UpdateProfile_SavesTheEditedFields_AndThrowsForAnUnknownNSRRef()
+        {
+            Database.Clear("tblNBRMainDetails");
+            Database.Execute("INSERT INTO [dbo].[tblNBRMainDetails] ([NSRRefNo], [HouseHoldNo], [SexCode]) VALUES (@p0, @p1, @p2)", "R1", "HH1", 2);
+            var edit = new EditBeneficiaryModel
+            {
+                NSRRefNo = "R1", BeneficiaryName = "Amina Bello", Telephone = "08030000000", NIN = "12345678901", BVN = "22222222222",
+                AccountWalletNo = "0123456789", SavingGroupName = "Unity", Remark = "verified", ApproxYOB = 1980, BeneficiaryTypeCode = 3,
+                BeneficiaryStatusCode = 4, SavingGroup = true
+            };
+
+            using (var manager = new NBRDataManager())
+            {
+                Assert.True(manager.UpdateProfile(edit));
+                Assert.Throws<NullReferenceException>(() => manager.UpdateProfile(new EditBeneficiaryModel { NSRRefNo = "R9" }));
+            }
+
+            using (var manager = new NBRDataManager())
+            {
+                var saved = manager.GetNBRBeneficiariesList(new SearchNBRBeneficiariesModel { NSRRefNo = "R1", NSRRefNoSupplied = true }).Single();
+                Assert.Equal(new[] { "Amina Bello", "08030000000", "12345678901", "22222222222", "0123456789", "Unity", "verified", "HH1" },
+                    new[] { saved.BeneficiaryName, saved.Telephone, saved.NIN, saved.BVN, saved.AccountWalletNo, saved.SavingGroupName, saved.Remark, saved.HouseHoldNo });
+                Assert.Equal(1980, saved.ApproxYOB);
+                Assert.Equal(3, saved.BeneficiaryTypeCode);
+                Assert.Equal((short)4, saved.BeneficiaryStatusCode);
+                Assert.True(saved.SavingGroup);
+                Assert.Equal(2, saved.SexCode);
+            }
+        }
+
+        [Fact]
         public void Lookups_ComeBackWithTheirValues()
         {
             Database.Clear("lkStates", "lkBeneficiaryTypes", "lkBeneficiaryStatus", "lkSexes");
@@ -63,6 +156,33 @@ namespace IxbeLor.Tests
                 var sex = manager.GetGenderLookup().Single();
                 Assert.Equal(2, sex.SexCode);
                 Assert.Equal("Female", sex.Sex);
+            }
+        }
+
+        [Fact]
+        public void GetHouseHoldList_ReturnsEveryNBRHousehold()
+        {
+            Database.Clear("tblNBRMainHHs");
+            Database.Execute("INSERT INTO [dbo].[tblNBRMainHHs] ([HouseHoldNo], [Statex], [HHHName]) VALUES (@p0, @p1, @p2), (@p3, @p4, @p5)", "HH1", "Kano", "Musa Ali", "HH2", "Lagos", "Ngozi Eze");
+
+            using (var manager = new NBRDataManager())
+                Assert.Equal(new[] { "HH1 Kano Musa Ali", "HH2 Lagos Ngozi Eze" }, manager.GetHouseHoldList().Select(x => x.HouseHoldNo + " " + x.Statex + " " + x.HHHName).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void NSRUploads_ListTheirReferences_ThenOneUploadsRows()
+        {
+            Database.Clear("tblNSR");
+            foreach (var row in new[] { new[] { "R1", "UP1" }, new[] { "R2", "UP1" }, new[] { "R3", "UP2" } })
+                Database.Execute("INSERT INTO [dbo].[tblNSR] ([NSRRefNo], [upload_reference], [uploader], [datein]) VALUES (@p0, @p1, @p2, @p3)", row[0], row[1], "tester", new DateTime(2026, 3, 1, 9, 30, 0));
+
+            using (var manager = new NBRDataManager())
+            {
+                Assert.Equal(new[] { "UP1", "UP2" }, manager.GetNSRUploadReferenceList().OrderBy(x => x));
+                var rows = manager.GetNSRList(new GenericSearch { SearchType = "uploadref", SearchParam = "UP1" });
+                Assert.Equal(new[] { "R1", "R2" }, rows.Select(x => x.NSRRefNo).OrderBy(x => x));
+                Assert.All(rows, x => Assert.Equal(new DateTime(2026, 3, 1, 9, 30, 0), x.datein));
+                Assert.Null(manager.GetNSRList(new GenericSearch { SearchType = "other", SearchParam = "UP1" }));
             }
         }
     }

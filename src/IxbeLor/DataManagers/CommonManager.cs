@@ -54,9 +54,9 @@ namespace IxbeLor.DataManagers
                 var appyear =DateTime.Now.Date.ToString("yy");
                 var Agentid = firstL + SecondL + appmonth + appyear;
 
-                // This counts only rows whose PSPAgentID equals the bare prefix, with no count
-                // suffix.
-                count = _db.lkPSPsAgents.Where(x => x.PSPAgentID == Agentid).ToList().Count();
+                // This counts the agents whose PSPAgentID starts with the prefix, so the next ID
+                // carries the next count.
+                count = _db.lkPSPsAgents.Where(x => x.PSPAgentID.StartsWith(Agentid)).ToList().Count();
 
                 BeneficiaryID = Agentid + count;
             }
