@@ -6,13 +6,7 @@ set -u
 cd "$(dirname "$0")"
 fail() { echo "0 passed, 0 failed"; exit 1; }
 dotnet build tests/IxbeLor.Tests -v quiet -nologo || fail
-dotnet build stubs/SqlServer -v quiet -nologo || fail
-log=$(mktemp)
-setsid dotnet run --no-build --project stubs/SqlServer -- src/Database/NCTOMISDB.sql > "$log" 2>&1 &
-stub=$!
-trap 'kill -- -$stub 2>/dev/null; rm -f "$log"' EXIT
-for _ in $(seq 120); do grep -q "ready" "$log" && break; kill -0 $stub 2>/dev/null || break; sleep 0.5; done
-grep -q "ready" "$log" || { cat "$log"; fail; }
+source stubs/SqlServer/start.sh src/Database/NCTOMISDB.sql || fail
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 out=$(mktemp)
 mono "$runner" tests/IxbeLor.Tests/bin/Debug/net48/IxbeLor.Tests.dll -parallel none 2>&1 | tee "$out"
