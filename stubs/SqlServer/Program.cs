@@ -15,7 +15,7 @@ for (var i = 0; i < args.Length; i++)
 }
 foreach (var script in scripts)
     foreach (var batch in Regex.Split(File.ReadAllText(script), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-        engine.Execute(batch, new Dictionary<string, object>(), _ => { });
+        engine.Execute(batch);
 
 var listener = new TcpListener(IPAddress.Loopback, port);
 listener.Start();

@@ -28,6 +28,9 @@ sealed class SqlEngine
 
     sqlite3 Db { get { return connection.Handle; } }
 
+    /// <summary>Runs a batch that takes no parameters and whose results nobody reads.</summary>
+    public void Execute(string sql) { Execute(sql, new Dictionary<string, object>(), _ => { }); }
+
     /// <summary>Runs every statement of a batch in turn, handing each one's result on.</summary>
     public void Execute(string sql, IDictionary<string, object> args, Action<Result> onResult)
     {

@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 sealed class TdsSession
 {
     static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
+    static readonly byte[] Version = { 11, 0, 0x08, 0x34 }; // 11.0.2100, as SQL Server 2012
     static long lastTransaction;
 
     readonly TcpClient client;
@@ -42,7 +43,7 @@ sealed class TdsSession
         catch (IOException) { }
         finally
         {
-            if (transaction != 0) { engine.Execute("ROLLBACK", new Dictionary<string, object>(), _ => { }); engine.Gate.Release(); }
+            if (transaction != 0) { engine.Execute("ROLLBACK"); engine.Gate.Release(); }
             client.Close();
         }
     }
@@ -88,7 +89,7 @@ sealed class TdsSession
     void PreLogin()
     {
         // VERSION, ENCRYPTION (not supported), INSTOPT, THREADID, MARS, then the terminator and the option data.
-        byte[][] options = { new byte[] { 11, 0, 0x08, 0x34, 0, 0 }, new byte[] { 0x02 }, new byte[] { 0 }, new byte[0], new byte[] { 0 } };
+        byte[][] options = { [.. Version, 0, 0], new byte[] { 0x02 }, new byte[] { 0 }, new byte[0], new byte[] { 0 } };
         var offset = options.Length * 5 + 1;
         for (var i = 0; i < options.Length; i++)
         {
@@ -121,7 +122,7 @@ sealed class TdsSession
         w.Write((byte)1);
         w.Write(new byte[] { 0x74, 0x00, 0x00, 0x04 });
         WriteBVarChar(program);
-        w.Write(new byte[] { 11, 0, 0x08, 0x34 });
+        w.Write(Version);
         Done(0xFD, 0, 0, 0);
     }
 
@@ -182,13 +183,13 @@ sealed class TdsSession
         var none = new byte[0];
         if (request == 5)
         {
-            engine.Execute("BEGIN", new Dictionary<string, object>(), _ => { });
+            engine.Execute("BEGIN");
             transaction = Interlocked.Increment(ref lastTransaction);
             EnvChange(8, BitConverter.GetBytes(transaction), none);
         }
         else if ((request == 7 || request == 8) && transaction != 0)
         {
-            engine.Execute(request == 7 ? "COMMIT" : "ROLLBACK", new Dictionary<string, object>(), _ => { });
+            engine.Execute(request == 7 ? "COMMIT" : "ROLLBACK");
             EnvChange((byte)(request == 7 ? 9 : 10), none, BitConverter.GetBytes(transaction));
             transaction = 0;
         }
