@@ -17,6 +17,7 @@ namespace IxbeLor.Tests
         {
             readonly byte[] content;
             readonly string contentType, fileName;
+            public string SavedAs;
 
             public PostedFile(string contentType, string fileName, byte[] content)
             {
@@ -27,7 +28,7 @@ namespace IxbeLor.Tests
 
             public override string ContentType { get { return contentType; } }
             public override string FileName { get { return fileName; } }
-            public override void SaveAs(string filename) { File.WriteAllBytes(filename, content); }
+            public override void SaveAs(string filename) { SavedAs = filename; File.WriteAllBytes(filename, content); }
         }
 
         [Fact]
@@ -45,13 +46,14 @@ namespace IxbeLor.Tests
         [Fact]
         public void UploadNSRData_StopsAtTheSpreadsheetReadAndLeavesNoSavedFile()
         {
-            const string saved = @"C:\NCTOMISUploads\nsr.xlsx";
+            var file = new PostedFile("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", "nsr.xlsx", new byte[] { 1, 2, 3 });
             using (var manager = new NBRDataManager())
             {
-                var model = new UploadFileModel { File = new PostedFile("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", "nsr.xlsx", new byte[] { 1, 2, 3 }), Upload_reference = "UP1", Uploader = "tester" };
+                var model = new UploadFileModel { File = file, Upload_reference = "UP1", Uploader = "tester" };
 
                 Assert.ThrowsAny<Exception>(() => manager.UploadNSRData(model));
-                Assert.False(File.Exists(saved));
+                Assert.EndsWith("nsr.xlsx", file.SavedAs);
+                Assert.False(File.Exists(file.SavedAs));
             }
         }
 
@@ -104,7 +106,7 @@ namespace IxbeLor.Tests
         }
 
         [Fact]
-        public void UpdateProfile_SavesTheEditedFields_AndThrowsForAnUnknownNSRRef()
+        public void UpdateProfile_SavesTheEditedFields_AndReportsAnUnknownNSRRef()
         {
             Database.Clear("tblNBRMainDetails");
             Database.Execute("INSERT INTO [dbo].[tblNBRMainDetails] ([NSRRefNo], [HouseHoldNo], [SexCode]) VALUES (@p0, @p1, @p2)", "R1", "HH1", 2);
@@ -118,7 +120,8 @@ namespace IxbeLor.Tests
             using (var manager = new NBRDataManager())
             {
                 Assert.True(manager.UpdateProfile(edit));
-                Assert.Throws<NullReferenceException>(() => manager.UpdateProfile(new EditBeneficiaryModel { NSRRefNo = "R9" }));
+                Assert.False(manager.UpdateProfile(new EditBeneficiaryModel { NSRRefNo = "R9" }));
+                Assert.Equal("Beneficiary not found", manager.ValidationErrors.Single().Value);
             }
 
             using (var manager = new NBRDataManager())

@@ -43,9 +43,9 @@ namespace IxbeLor.DataManagers
                 if (model.File.ContentType == "application/vnd.ms-excel" ||
                     model.File.ContentType == "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet")
                 {
-                    // The file is saved under its client-supplied name in a fixed folder. A second
-                    // upload with the same name overwrites the first.
-                    string filename = Path.GetFileName(model.File.FileName);
+                    // The file is saved in a fixed folder under its client-supplied name behind a new
+                    // GUID, so uploads with the same name never share a file.
+                    string filename = Guid.NewGuid().ToString("N") + Path.GetFileName(model.File.FileName);
                     string targetpath = @"C:\NCTOMISUploads\";
                     model.File.SaveAs(targetpath + filename);
                     filePath = targetpath + filename;
@@ -54,9 +54,9 @@ namespace IxbeLor.DataManagers
                     // Any other extension leaves the connection string empty, and the OleDb fill
                     // then fails. The xlsx string treats the first row as headers (HDR=YES) and
                     // reads mixed columns as text (IMEX=1).
-                    if (filename.EndsWith(".xls"))
+                    if (filename.EndsWith(".xls", StringComparison.OrdinalIgnoreCase))
                         pathToExcelFile = string.Format("Provider=Microsoft.Jet.OLEDB.4.0; data source={0}; Extended Properties=Excel 8.0;", filePath);
-                    else if (filename.EndsWith(".xlsx"))
+                    else if (filename.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                         pathToExcelFile = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;HDR=YES;IMEX=1\";", filePath);
 
                     DateTime dateuploaded = DateTime.Now;
@@ -123,23 +123,27 @@ namespace IxbeLor.DataManagers
                         #region Bulk Copy 
 
 
-                        SqlBulkCopy bulkCopy = new SqlBulkCopy(Econn);
-                        bulkCopy.DestinationTableName = "tblNSR_TEMP";
-                        
+                        using (SqlBulkCopy bulkCopy = new SqlBulkCopy(Econn))
+                        {
+                            bulkCopy.DestinationTableName = "tblNSR_TEMP";
 
-                        bulkCopy.WriteToServer(tblData);
-                        bulkCopy.Close();
+
+                            bulkCopy.WriteToServer(tblData);
+                            bulkCopy.Close();
+                        }
 
                         SqlCommand cmd = new SqlCommand();
 
                     
-                      // This copies every row currently in tblNSR_TEMP, not only this batch. No
-                      // check skips rows already in tblNSR.
+                      // This copies only this batch's rows from tblNSR_TEMP, by upload_reference, and
+                      // then removes them there, so a later upload does not copy them again. No check
+                      // skips rows already in tblNSR.
                       SqlCommand cmdPreInsert = new SqlCommand
                         {
                             Connection = Econn,
-                            CommandText = "insert into tblNSR ([NSRRefNo],[Zonex],[Statex],[LGA],[Ward],[Community],[UrbanRural],[HouseholdNo],[Mno],[HHH_Surname],[HHH_Firstname],[HHH_Othername],[Member_Name],[SexCode],[RelationshipCode],[Relationship_Other],[ApproxYOB],[Age],[BirthCertificate],[MaritalStatusCode],[A7maritalstatus_Other],[HasTelephone],[HHH_TelephoneNo],[WorkedonHHFarm],[WorkedForSomebody],[WorkedOnOwnBusiness],[WorkTypeCode],[WorkTypeOther],[QualificationCode],[QualificationOther],[CurrentlyEnrolledInSchl],[SchoolGradeCode],[SchoolGradeOther],[HowfarSchoolEnrolled],[PregnantLactating],[BenefitFromHealtcareFacility],[WhyNotBenefitFromHealtcareFacility],[WhyNotBenefitFromHealtcareFacilityOther],[ProximityToHealthCareCode],[ChronicallyIll],[Disability],[DisablityTypeCode],[DisablityTypeOther],[Cooperative],[ReligiousGroup],[BusinessGroup],[Agegroup],[OthersSocialNetwork],[Member_TelephoneNo],[PhoneNo],[HHAddress],[InterviewDate],[HHCount],[HHItem],[HHAsset],[Radio],[Touchlight],[Kerosenestove],[Television],[MobilePhone],[LandPhone],[HouseCurrent],[HouseElsewhere],[LandForHousing],[Farmland],[Bird],[Goat],[Cattle],[Bicycle],[Motocycle],[Car],[Canoe],[Boat],[Video_DVD],[Generator],[Iron_Electric],[Iron_Charcoal],[Fan],[Air_Conditioner],[Refrigerator],[Freezer],[Sofa],[Tablex],[Hifi],[Mattress],[Bed],[Computer],[Wash_Machine],[Radio_Num],[Touchlight_Num],[Kerosenestove_Num],[Television_Num],[Mobilephone_Num],[Landphone_Num],[Housecurrent_Num],[Houseelsewhere_Num],[Landforhousing_Num],[Farmland_Num],[Bird_num],[Goat_num],[Cattle_num],[Bicycle_Num],[Motocycle_Num],[Car_Num],[Canoe_Num],[Boat_Num],[Video_Dvdn],[Generator_Num],[Iron_Electricn],[Iron_Charcoaln],[Fan_Num],[Air_Conditionern],[Refrigerator_Num],[Freezer_Num],[Sofan],[Tablen],[Hifi_Num],[Mattress_Num],[Bed_Num],[Computer_Num],[Wash_Machinen],[Hh_Living],[RoofingTypeCode],[RoofingTypeOther],[FloorTypeCode],[FloorTypeOther],[LightTypeCode],[LightType],[CookingTypeCode],[CookingTypeOther],[WaterSourceTypeCode],[WaterSourceType],[ToiletTypeCode],[ToiletType],[Devicetype_Dwelling],[Devicetype_Dwelling_Other],[consentee_num_room],[XXXkey],[PMT_SCORE],[Decile_CutOff],[exception_code],[upload_reference],[uploader],[datein])  SELECT [NSRRefNo],[Zonex],[Statex],[LGA],[Ward],[Community],[UrbanRural],[HouseholdNo],[Mno],[HHH_Surname],[HHH_Firstname],[HHH_Othername],[Member_Name],[SexCode],[RelationshipCode],[Relationship_Other],[ApproxYOB],[Age],[BirthCertificate],[MaritalStatusCode],[A7maritalstatus_Other],[HasTelephone],[HHH_TelephoneNo],[WorkedonHHFarm],[WorkedForSomebody],[WorkedOnOwnBusiness],[WorkTypeCode],[WorkTypeOther],[QualificationCode],[QualificationOther],[CurrentlyEnrolledInSchl],[SchoolGradeCode],[SchoolGradeOther],[HowfarSchoolEnrolled],[PregnantLactating],[BenefitFromHealtcareFacility],[WhyNotBenefitFromHealtcareFacility],[WhyNotBenefitFromHealtcareFacilityOther],[ProximityToHealthCareCode],[ChronicallyIll],[Disability],[DisablityTypeCode],[DisablityTypeOther],[Cooperative],[ReligiousGroup],[BusinessGroup],[Agegroup],[OthersSocialNetwork],[Member_TelephoneNo],[PhoneNo],[HHAddress],[InterviewDate],[HHCount],[HHItem],[HHAsset],[Radio],[Touchlight],[Kerosenestove],[Television],[MobilePhone],[LandPhone],[HouseCurrent],[HouseElsewhere],[LandForHousing],[Farmland],[Bird],[Goat],[Cattle],[Bicycle],[Motocycle],[Car],[Canoe],[Boat],[Video_DVD],[Generator],[Iron_Electric],[Iron_Charcoal],[Fan],[Air_Conditioner],[Refrigerator],[Freezer],[Sofa],[Tablex],[Hifi],[Mattress],[Bed],[Computer],[Wash_Machine],[Radio_Num],[Touchlight_Num],[Kerosenestove_Num],[Television_Num],[Mobilephone_Num],[Landphone_Num],[Housecurrent_Num],[Houseelsewhere_Num],[Landforhousing_Num],[Farmland_Num],[Bird_num],[Goat_num],[Cattle_num],[Bicycle_Num],[Motocycle_Num],[Car_Num],[Canoe_Num],[Boat_Num],[Video_Dvdn],[Generator_Num],[Iron_Electricn],[Iron_Charcoaln],[Fan_Num],[Air_Conditionern],[Refrigerator_Num],[Freezer_Num],[Sofan],[Tablen],[Hifi_Num],[Mattress_Num],[Bed_Num],[Computer_Num],[Wash_Machinen],[Hh_Living],[RoofingTypeCode],[RoofingTypeOther],[FloorTypeCode],[FloorTypeOther],[LightTypeCode],[LightType],[CookingTypeCode],[CookingTypeOther],[WaterSourceTypeCode],[WaterSourceType],[ToiletTypeCode],[ToiletType],[Devicetype_Dwelling],[Devicetype_Dwelling_Other],[consentee_num_room],[XXXkey],[PMT_SCORE],[Decile_CutOff],[exception_code],[upload_reference],[uploader],[datein] FROM  [NCTOMISDB].[dbo].[tblNSR_TEMP]"
+                            CommandText = "insert into tblNSR ([NSRRefNo],[Zonex],[Statex],[LGA],[Ward],[Community],[UrbanRural],[HouseholdNo],[Mno],[HHH_Surname],[HHH_Firstname],[HHH_Othername],[Member_Name],[SexCode],[RelationshipCode],[Relationship_Other],[ApproxYOB],[Age],[BirthCertificate],[MaritalStatusCode],[A7maritalstatus_Other],[HasTelephone],[HHH_TelephoneNo],[WorkedonHHFarm],[WorkedForSomebody],[WorkedOnOwnBusiness],[WorkTypeCode],[WorkTypeOther],[QualificationCode],[QualificationOther],[CurrentlyEnrolledInSchl],[SchoolGradeCode],[SchoolGradeOther],[HowfarSchoolEnrolled],[PregnantLactating],[BenefitFromHealtcareFacility],[WhyNotBenefitFromHealtcareFacility],[WhyNotBenefitFromHealtcareFacilityOther],[ProximityToHealthCareCode],[ChronicallyIll],[Disability],[DisablityTypeCode],[DisablityTypeOther],[Cooperative],[ReligiousGroup],[BusinessGroup],[Agegroup],[OthersSocialNetwork],[Member_TelephoneNo],[PhoneNo],[HHAddress],[InterviewDate],[HHCount],[HHItem],[HHAsset],[Radio],[Touchlight],[Kerosenestove],[Television],[MobilePhone],[LandPhone],[HouseCurrent],[HouseElsewhere],[LandForHousing],[Farmland],[Bird],[Goat],[Cattle],[Bicycle],[Motocycle],[Car],[Canoe],[Boat],[Video_DVD],[Generator],[Iron_Electric],[Iron_Charcoal],[Fan],[Air_Conditioner],[Refrigerator],[Freezer],[Sofa],[Tablex],[Hifi],[Mattress],[Bed],[Computer],[Wash_Machine],[Radio_Num],[Touchlight_Num],[Kerosenestove_Num],[Television_Num],[Mobilephone_Num],[Landphone_Num],[Housecurrent_Num],[Houseelsewhere_Num],[Landforhousing_Num],[Farmland_Num],[Bird_num],[Goat_num],[Cattle_num],[Bicycle_Num],[Motocycle_Num],[Car_Num],[Canoe_Num],[Boat_Num],[Video_Dvdn],[Generator_Num],[Iron_Electricn],[Iron_Charcoaln],[Fan_Num],[Air_Conditionern],[Refrigerator_Num],[Freezer_Num],[Sofan],[Tablen],[Hifi_Num],[Mattress_Num],[Bed_Num],[Computer_Num],[Wash_Machinen],[Hh_Living],[RoofingTypeCode],[RoofingTypeOther],[FloorTypeCode],[FloorTypeOther],[LightTypeCode],[LightType],[CookingTypeCode],[CookingTypeOther],[WaterSourceTypeCode],[WaterSourceType],[ToiletTypeCode],[ToiletType],[Devicetype_Dwelling],[Devicetype_Dwelling_Other],[consentee_num_room],[XXXkey],[PMT_SCORE],[Decile_CutOff],[exception_code],[upload_reference],[uploader],[datein])  SELECT [NSRRefNo],[Zonex],[Statex],[LGA],[Ward],[Community],[UrbanRural],[HouseholdNo],[Mno],[HHH_Surname],[HHH_Firstname],[HHH_Othername],[Member_Name],[SexCode],[RelationshipCode],[Relationship_Other],[ApproxYOB],[Age],[BirthCertificate],[MaritalStatusCode],[A7maritalstatus_Other],[HasTelephone],[HHH_TelephoneNo],[WorkedonHHFarm],[WorkedForSomebody],[WorkedOnOwnBusiness],[WorkTypeCode],[WorkTypeOther],[QualificationCode],[QualificationOther],[CurrentlyEnrolledInSchl],[SchoolGradeCode],[SchoolGradeOther],[HowfarSchoolEnrolled],[PregnantLactating],[BenefitFromHealtcareFacility],[WhyNotBenefitFromHealtcareFacility],[WhyNotBenefitFromHealtcareFacilityOther],[ProximityToHealthCareCode],[ChronicallyIll],[Disability],[DisablityTypeCode],[DisablityTypeOther],[Cooperative],[ReligiousGroup],[BusinessGroup],[Agegroup],[OthersSocialNetwork],[Member_TelephoneNo],[PhoneNo],[HHAddress],[InterviewDate],[HHCount],[HHItem],[HHAsset],[Radio],[Touchlight],[Kerosenestove],[Television],[MobilePhone],[LandPhone],[HouseCurrent],[HouseElsewhere],[LandForHousing],[Farmland],[Bird],[Goat],[Cattle],[Bicycle],[Motocycle],[Car],[Canoe],[Boat],[Video_DVD],[Generator],[Iron_Electric],[Iron_Charcoal],[Fan],[Air_Conditioner],[Refrigerator],[Freezer],[Sofa],[Tablex],[Hifi],[Mattress],[Bed],[Computer],[Wash_Machine],[Radio_Num],[Touchlight_Num],[Kerosenestove_Num],[Television_Num],[Mobilephone_Num],[Landphone_Num],[Housecurrent_Num],[Houseelsewhere_Num],[Landforhousing_Num],[Farmland_Num],[Bird_num],[Goat_num],[Cattle_num],[Bicycle_Num],[Motocycle_Num],[Car_Num],[Canoe_Num],[Boat_Num],[Video_Dvdn],[Generator_Num],[Iron_Electricn],[Iron_Charcoaln],[Fan_Num],[Air_Conditionern],[Refrigerator_Num],[Freezer_Num],[Sofan],[Tablen],[Hifi_Num],[Mattress_Num],[Bed_Num],[Computer_Num],[Wash_Machinen],[Hh_Living],[RoofingTypeCode],[RoofingTypeOther],[FloorTypeCode],[FloorTypeOther],[LightTypeCode],[LightType],[CookingTypeCode],[CookingTypeOther],[WaterSourceTypeCode],[WaterSourceType],[ToiletTypeCode],[ToiletType],[Devicetype_Dwelling],[Devicetype_Dwelling_Other],[consentee_num_room],[XXXkey],[PMT_SCORE],[Decile_CutOff],[exception_code],[upload_reference],[uploader],[datein] FROM  [NCTOMISDB].[dbo].[tblNSR_TEMP] WHERE [upload_reference] = @upload_reference; DELETE FROM [NCTOMISDB].[dbo].[tblNSR_TEMP] WHERE [upload_reference] = @upload_reference"
                         };
+                        cmdPreInsert.Parameters.AddWithValue("@upload_reference", model.Upload_reference);
 
                         // The three statements run in this order because the household and member
                         // inserts read from tblNSR. No transaction wraps them, so a failure
@@ -287,8 +291,13 @@ namespace IxbeLor.DataManagers
             {
 
                 // SingleOrDefault throws if more than one row shares the NSRRefNo. No match gives
-                // null, so the next line throws NullReferenceException.
+                // null, which is reported as a validation error.
                 var benefromdb = _db.tblNBRMainDetails.SingleOrDefault(x => x.NSRRefNo == beneficiaryModel.NSRRefNo);
+                if (benefromdb == null)
+                {
+                    ValidationErrors.Add(new KeyValuePair<string, string>("", "Beneficiary not found"));
+                    return false;
+                }
 
                 benefromdb.AccountWalletNo = beneficiaryModel.AccountWalletNo;
                 benefromdb.ApproxYOB = beneficiaryModel.ApproxYOB;
@@ -312,7 +321,6 @@ namespace IxbeLor.DataManagers
             {
                 throw ex;
             }
-            // Nothing here adds validation errors, so a normal return is always true.
             return ValidationErrors.Count == 0;
         }
 
