@@ -42,7 +42,7 @@ namespace IxbeLor.DataManagers
         /// </summary>
         public string GenerateAgentID(string FName, string LName)
         {
-            string BeneficiaryID = string.Empty;
+            string AgentID = string.Empty;
             try
             {
 
@@ -52,19 +52,19 @@ namespace IxbeLor.DataManagers
 
                 var appmonth =DateTime.Now.Date.ToString("MM");
                 var appyear =DateTime.Now.Date.ToString("yy");
-                var Agentid = firstL + SecondL + appmonth + appyear;
+                var prefix = firstL + SecondL + appmonth + appyear;
 
                 // This counts the agents whose PSPAgentID starts with the prefix, so the next ID
                 // carries the next count.
-                count = _db.lkPSPsAgents.Where(x => x.PSPAgentID.StartsWith(Agentid)).ToList().Count();
+                count = _db.lkPSPsAgents.Where(x => x.PSPAgentID.StartsWith(prefix)).ToList().Count();
 
-                BeneficiaryID = Agentid + count;
+                AgentID = prefix + count;
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            return BeneficiaryID;
+            return AgentID;
         }
         #endregion
 
