@@ -8,7 +8,6 @@ using System.Linq;
 using System.Data.OleDb;
 using System.IO;
 using System.Data;
-using IxbeLor.DataManagers;
 
 namespace IxbeLor.DataManagers
 {
@@ -132,9 +131,7 @@ namespace IxbeLor.DataManagers
                             bulkCopy.Close();
                         }
 
-                        SqlCommand cmd = new SqlCommand();
 
-                    
                       // This copies only this batch's rows from tblNSR_TEMP, by upload_reference, and
                       // then removes them there, so a later upload does not copy them again. No check
                       // skips rows already in tblNSR.

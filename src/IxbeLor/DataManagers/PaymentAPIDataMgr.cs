@@ -1,7 +1,6 @@
 using IxbeLor.Contexts;
 using NCTOMISModels.Models;
 using System.Data.SqlClient;
-using IxbeLor.DataManagers;
 
 namespace IxbeLor.DataManagers
 {
